@@ -54,4 +54,15 @@ namespace Dalvovia.Web
             filterContext.Result = new RedirectResult(destinationUrl, permanent: true);
         }
     }
+
+    /// <summary>
+    /// Removes the Server header so responses do not name the server software.
+    /// </summary>
+    public class ServerHeaderAttribute : ActionFilterAttribute
+    {
+        public override void OnResultExecuted(ResultExecutedContext filterContext)
+        {
+            filterContext.HttpContext.Response.Headers.Remove("Server");
+        }
+    }
 }
